@@ -49,6 +49,7 @@ namespace QuadTree
 		{
 			this.components = new System.ComponentModel.Container();
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.MinimumSize = new System.Drawing.Size(20, 20);
 			this.Text = "Form1";
 		}
 		#endregion

@@ -28,5 +28,23 @@ namespace QuadTree
 				Assert.Contains("-EndTime: ", f.Text);
 			}
 		}
+
+		[Fact]
+		public void RenderTreeFillsTheLeafUnderThePointerInEachQuadrant()
+		{
+			using (Form1 f = new Form1())
+			using (Bitmap b = new Bitmap(256, 256))
+			using (Graphics g = Graphics.FromImage(b))
+			{
+				foreach (Point p in new Point[] { new Point(40, 40), new Point(200, 40), new Point(40, 200), new Point(200, 200) })
+				{
+					g.Clear(Color.White);
+					f.RenderTree(g, p.X, p.Y, new Rectangle(0, 0, 256, 256));
+					Assert.Equal(Color.Blue.ToArgb(), b.GetPixel(p.X, p.Y).ToArgb());
+					Assert.NotEqual(Color.Blue.ToArgb(), b.GetPixel(255 - p.X, 255 - p.Y).ToArgb());
+					Assert.Equal(f.ForeColor.ToArgb(), b.GetPixel(128, 255 - p.Y).ToArgb());
+				}
+			}
+		}
 	}
 }
