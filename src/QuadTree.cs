@@ -63,6 +63,7 @@ namespace QuadTree
 			RenderTree(g, e.X, e.Y, ClientRectangle);
 			n2	= DateTime.Now.Ticks;
 			this.Text	= "Time: " + (n2-n1) + "-Milli: " + ((n2-n1) /10000) + "-EndTime: " + (n2);
+			g.Dispose();
 		}
 
 		public void RenderTree(Graphics g, int nX, int nY, Rectangle Bounds)
@@ -83,7 +84,7 @@ namespace QuadTree
 				Bounds.Height <= this.MinimumSize.Height)
 			{
 				// Fills the rectangle with a solid color
-				g.FillRectangle(new SolidBrush(Color.Blue),Bounds);
+				g.FillRectangle(Brushes.Blue,Bounds);
 				// Draws the ellipses
 				g.DrawEllipse(p,nX-5,nY-5,10,10);          
 			}
@@ -98,21 +99,22 @@ namespace QuadTree
 					}
 					else
 					{
-						RenderTree(g,nX,nY,new Rectangle(Bounds.Left,Bounds.Top+nMidY,nMidX,nMidY));
+						RenderTree(g,nX,nY,new Rectangle(Bounds.Left,Bounds.Top+nMidY,nMidX,Bounds.Height-nMidY));
 					}
 				}
 				else
 				{
 					if (nY < (Bounds.Top + nMidY))
 					{
-						RenderTree(g,nX,nY,new Rectangle(Bounds.Left+nMidX,Bounds.Top,nMidX,nMidY));
+						RenderTree(g,nX,nY,new Rectangle(Bounds.Left+nMidX,Bounds.Top,Bounds.Width-nMidX,nMidY));
 					}
 					else
 					{
-						RenderTree(g,nX,nY,new Rectangle(Bounds.Left+nMidX,Bounds.Top+nMidY,nMidX,nMidY));
+						RenderTree(g,nX,nY,new Rectangle(Bounds.Left+nMidX,Bounds.Top+nMidY,Bounds.Width-nMidX,Bounds.Height-nMidY));
 					}
 				}
 			}       
+			p.Dispose();
 		}
 	}
 }

@@ -44,6 +44,9 @@ namespace QuadTree
 					Assert.NotEqual(Color.Blue.ToArgb(), b.GetPixel(255 - p.X, 255 - p.Y).ToArgb());
 					Assert.Equal(f.ForeColor.ToArgb(), b.GetPixel(128, 255 - p.Y).ToArgb());
 				}
+				g.Clear(Color.White);
+				f.RenderTree(g, 254, 254, new Rectangle(0, 0, 255, 255));
+				Assert.Equal(Color.Blue.ToArgb(), b.GetPixel(254, 254).ToArgb());
 			}
 		}
 	}
