@@ -62,7 +62,7 @@ namespace QuadTree
 			n1	= DateTime.Now.Ticks;
 			RenderTree(g, e.X, e.Y, ClientRectangle);
 			n2	= DateTime.Now.Ticks;
-			this.Text	= "Time: " + (n2-n1) + "-Milli: " + ((n2-n1) /10000) + "-EndTime: " + (n2);
+			this.Text	= "Time: " + (n2-n1) + "-Milli: " + ((n2-n1) / TimeSpan.TicksPerMillisecond) + "-EndTime: " + (n2);
 			g.Dispose();
 		}
 
