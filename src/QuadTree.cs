@@ -58,11 +58,11 @@ namespace QuadTree
 		{
 			Graphics g = this.CreateGraphics();
 			g.Clear(BackColor);
-			long n1, n2;
-			n1	= DateTime.Now.Ticks;
+			long nStartTime, nEndTime;
+			nStartTime	= DateTime.Now.Ticks;
 			RenderTree(g, e.X, e.Y, ClientRectangle);
-			n2	= DateTime.Now.Ticks;
-			this.Text	= "Time: " + (n2-n1) + "-Milli: " + ((n2-n1) / TimeSpan.TicksPerMillisecond) + "-EndTime: " + (n2);
+			nEndTime	= DateTime.Now.Ticks;
+			this.Text	= "Time: " + (nEndTime-nStartTime) + "-Milli: " + ((nEndTime-nStartTime) / TimeSpan.TicksPerMillisecond) + "-EndTime: " + (nEndTime);
 			g.Dispose();
 		}
 
